@@ -1,0 +1,8 @@
+namespace TelerikAspNetCoreApp64.Models;
+
+public class State
+{
+    public int StateID { get; set; }
+
+    public string StateName { get; set; }
+}
